@@ -1,0 +1,14 @@
+using Interfaces.CashValidator.Enums;
+
+namespace Interfaces.CashValidator
+{
+	/// <summary>
+	/// Bill validator device
+	/// </summary>
+	public interface ICashValidator
+	{
+		bool IsOpen { get; }
+
+		ValidatorState CurrentState { get; }
+	}
+}
