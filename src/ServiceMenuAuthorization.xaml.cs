@@ -475,7 +475,7 @@ namespace Dispatcher.ServiceMenu
 		{
 			var isServiceUserExists = DBContext.UserManager.ServiceUsersCount > 0;
 			var isCertificateExists = Garvifen.Terminal.Modules.Certificates.GetTerminalCertificate() != null;
-			var isServiceDefaultPassword = !String.IsNullOrEmpty(DBContext.KioskData.GetKioskProperty(KioskPropertyKeys.CertificateFileName));
+			var isServiceDefaultPassword = !String.IsNullOrEmpty(DBContext.KioskData.GetKioskProperty(KioskPropertyKeys.ServiceDefaultPassword));
 
 			if (!isServiceUserExists && !isCertificateExists && !isServiceDefaultPassword)
 			{
