@@ -72,8 +72,7 @@ namespace Dispatcher.ServiceMenu
 			get
 			{
 				var builder = new StringBuilder();
-				var text = ModuleContext.RemoteController.ServerMessage + ModuleContext.PaymentsReceiver.PaymentReceiverError;
-				builder.AppendLine(text);
+				builder.AppendLine(ModuleContext.RemoteController.ServerMessage + ModuleContext.PaymentsReceiver.PaymentReceiverError);
 
 				//свободное место
 				var watcher = DependencyManager.Resolve<Interfaces.IFreeSpaceWatcher>();
