@@ -555,11 +555,11 @@ namespace Dispatcher.ServiceMenu
 			UIDispatcher.LoadPage(nextPage);
 		}
 
-		private string GetPasswordMd5Hash(string md5Password)
+		private string GetPasswordMd5Hash(string password)
 		{
 			try
 			{
-				var bytes = Encoding.UTF8.GetBytes(md5Password);
+				var bytes = Encoding.UTF8.GetBytes(password);
 				var md5 = new MD5CryptoServiceProvider();
 				var byteHash = md5.ComputeHash(bytes);
 				var builder = new StringBuilder();
